@@ -13,7 +13,7 @@ public class PlayerMovement : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The clamp runs before the move, so the paddle can end a frame past ±2.7.
+        t.Translate(Input.acceleration.x, 0, 0);
         if(t.position.x < -2.7f)
         {
             t.transform.position = new Vector3(-2.7f, 1, -14.5f);
@@ -22,6 +22,5 @@ public class PlayerMovement : MonoBehaviour
         {
             t.transform.position = new Vector3(2.7f, 1, -14.5f);
         }
-        t.Translate(Input.acceleration.x, 0, 0);
     }
 }
