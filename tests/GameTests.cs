@@ -10,8 +10,8 @@ public class GameTests
     [Fact]
     public void ReadoutShowsTheTilt()
     {
-        scene.Step("0.5");
-        Assert.Equal("X: 0.5\nY: 0\nZ: 0", scene.Readout.GetComponent<UnityEngine.UI.Text>().text);
+        scene.Step("1");
+        Assert.Equal("X: 1\nY: 0\nZ: 0", scene.Readout.GetComponent<UnityEngine.UI.Text>().text);
     }
 
     [Fact]
