@@ -101,6 +101,7 @@ public class Shoot : MonoBehaviour
     public void PlayAgain()
     {
         MyScore = 0;
+        Speed = 10;
         gmScreen.active = false;
         PlayGame();
     }

@@ -59,6 +59,7 @@ public class GameTests
         scene.Step("again");
         Assert.Equal(-10, Velocity().z, 3);
         scene.Step("player");
+        Assert.Equal(10, Velocity().z, 3);
         scene.Step("Back p");
         Assert.Equal("HIGHSCORE\n2\nSCORE\n1", scene.Shoot.HiScr.text);
     }
